@@ -138,7 +138,8 @@ public class GameManager : MonoBehaviour
         prices.Add("donkey", 10);
         prices.Add("horse", 10);
 
-
+        // The starting city's neighbours, goods and prices replace the placeholders above.
+        resetCity(city);
     }
 
     // Update is called once per frame
@@ -352,8 +353,7 @@ public class GameManager : MonoBehaviour
 
                 buy1 = "wood";
                 buy2 = "amber";
-                // This name is looked up in the tables as written.
-                buy3 = "furs";
+                buy3 = "fur";
                 buyAnimal = "donkey";
 
                 // sets the prices for each good available for purchase in the hashtable.

@@ -9,7 +9,7 @@ public class Scene_Manager : MonoBehaviour {
 		// A new game starts with 75 gold, no goods and one donkey.
 		GameManager.inventory["gold"] = 75;  
         GameManager.inventory["amber"] = 0;
-        GameManager.inventory["carpet"] = 0;
+        GameManager.inventory["carpets"] = 0;
         GameManager.inventory["cattle"] = 0;
         GameManager.inventory["cheese"] = 0;
         GameManager.inventory["clay"] = 0;

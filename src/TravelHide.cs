@@ -3,15 +3,9 @@ using UnityEngine.UI;
 
 public class TravelHide : MonoBehaviour {
 	
-	GameObject button;
+	public GameObject button; // the travel button, set from the scene; this script sits on an object that stays active
 	public string destination; //reference to check and see if site is set to NA - could also be done via getobject
 	
-
-	// Use this for initialization
-	void Start () {
-		button = gameObject;
-	}
-
 
 	// Update is called once per frame
 	void Update () {
