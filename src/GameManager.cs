@@ -580,7 +580,7 @@ public class GameManager : MonoBehaviour
 
                 // distance to the neighbors in kilometers
                 distNeigh1 = 1174;
-                distNeigh2 = 649;
+                distNeigh2 = 659;
                 distNeigh3 = 183;
 
                 buy1 = "lacquerware";
