@@ -36,9 +36,9 @@ public class Scene_Manager : MonoBehaviour {
 	public void ResetDate()
 	{
 		GameManager.day = 1;
-		// monthIndex and month must agree; both point at monthArray[3].
+		// month is read from monthIndex, so the two agree.
 		GameManager.monthIndex = 3;
-		GameManager.month = GameManager.monthArray[3];
+		GameManager.month = GameManager.monthArray[GameManager.monthIndex];
 		GameManager.year = 659;
 	}
 
